@@ -16,6 +16,7 @@ namespace WindowStateApp
             if (disposing && (components != null))
             {
                 components.Dispose();
+                niUpdateApp.Dispose();
             }
             base.Dispose(disposing);
         }
