@@ -1,0 +1,74 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Mono.Data.Sqlite;
+using WindowStateApp;
+using Xunit;
+
+public class MainTests
+{
+    static readonly string today = DateTime.Now.ToString("yyyy-MM-dd");
+
+    public MainTests()
+    {
+        // hl.db 在输出目录
+        Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+        File.Delete("hl.db");
+        Sql(File.ReadAllText("t_hl.sql") + "insert into t_hl values('" + today + "','冬月廿二','冲马','祭祀','动土');"
+            + "insert into t_hl values('" + DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd") + "','冬月廿一','冲蛇','出行','安葬');");
+    }
+
+    static void Sql(string sql)
+    {
+        using (var conn = new SqliteConnection("Data Source=hl.db"))
+        using (var cmd = new SqliteCommand(sql, conn))
+        {
+            conn.Open();
+            cmd.ExecuteNonQuery();
+        }
+    }
+
+    static T Field<T>(Main form, string name)
+    {
+        return (T)typeof(Main).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+    }
+
+    static Main Shown()
+    {
+        var form = new Main();
+        form.Show();
+        Application.DoEvents();
+        return form;
+    }
+
+    [Fact]
+    public void GetModelToday_读今日行_无则null()
+    {
+        var model = SollaLio.BLL.t_hl.GetModelToday();
+        Assert.Equal(new[] { "冬月廿二", "冲马", "祭祀", "动土" }, new[] { model.nn, model.cong, model.yi, model.ji });
+        Sql("delete from t_hl where rq='" + today + "'");
+        Assert.Null(SollaLio.BLL.t_hl.GetModelToday());
+    }
+
+    [Fact]
+    public void 启动_气泡显示今日黄历()
+    {
+        var form = Shown();
+        // Mono 的气泡窗体在当前主题的 balloon_window 中
+        var swf = typeof(Form).Assembly;
+        var theme = swf.GetType("System.Windows.Forms.ThemeEngine").GetField("theme", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        var balloon = (Control)swf.GetType("System.Windows.Forms.ThemeWin32Classic").GetField("balloon_window", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(theme);
+        Assert.Equal("今日黄历:公元" + DateTime.Now.ToString("yyyy年M月d日") + "\r\n农历：冬月廿二\r\n冲:冲马\r\n宜:祭祀\r\n忌:动土", balloon.Text);
+        form.Close();
+    }
+
+    [Fact]
+    public void 退出程序_关闭窗体()
+    {
+        var form = Shown();
+        Field<ToolStripMenuItem>(form, "misubCloseApp").PerformClick();
+        Assert.True(form.IsDisposed);
+        Assert.Null(Field<NotifyIcon>(form, "niUpdateApp").Icon);
+    }
+}
