@@ -59,6 +59,7 @@ namespace WindowStateApp
             this.subOpenApp.Name = "subOpenApp";
             this.subOpenApp.Size = new System.Drawing.Size(118, 22);
             this.subOpenApp.Text = "打开程序";
+            this.subOpenApp.Click += new System.EventHandler(this.subOpenApp_Click);
             // 
             // misubCloseApp
             // 

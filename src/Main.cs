@@ -23,6 +23,11 @@ namespace WindowStateApp
             Process.Start(@".\HYLStart.exe");
             this.Close();
         }
+        //打开程序
+        private void subOpenApp_Click(object sender, EventArgs e)
+        {
+            niUpdateApp_MouseDoubleClick(sender, null);
+        }
         //退出程序
         private void misubCloseApp_Click(object sender, EventArgs e)
         {
