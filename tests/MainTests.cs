@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Mono.Data.Sqlite;
 using WindowStateApp;
@@ -12,9 +13,10 @@ public class MainTests
 
     public MainTests()
     {
-        // hl.db 在输出目录
+        // hl.db 与 HYLStart.exe 都在输出目录
         Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
         File.Delete("hl.db");
+        File.Delete("HYLStart.started");
         Sql(File.ReadAllText("t_hl.sql") + "insert into t_hl values('" + today + "','冬月廿二','冲马','祭祀','动土');"
             + "insert into t_hl values('" + DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd") + "','冬月廿一','冲蛇','出行','安葬');");
     }
@@ -40,6 +42,15 @@ public class MainTests
         form.Show();
         Application.DoEvents();
         return form;
+    }
+
+    static void AssertStartsHYLStart(Main form, Action open)
+    {
+        open();
+        for (int i = 0; i < 50 && !File.Exists("HYLStart.started"); i++)
+            Thread.Sleep(100);
+        Assert.True(File.Exists("HYLStart.started"));
+        Assert.True(form.IsDisposed);
     }
 
     [Fact]
@@ -70,5 +81,21 @@ public class MainTests
         Field<ToolStripMenuItem>(form, "misubCloseApp").PerformClick();
         Assert.True(form.IsDisposed);
         Assert.Null(Field<NotifyIcon>(form, "niUpdateApp").Icon);
+        Assert.False(File.Exists("HYLStart.started"));
+    }
+
+    [Fact]
+    public void 双击图标_启动主程序()
+    {
+        var form = Shown();
+        AssertStartsHYLStart(form, () => typeof(Main).GetMethod("niUpdateApp_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(form, new object[] { null, null }));
+    }
+
+    [Fact]
+    public void 打开程序_启动主程序()
+    {
+        var form = Shown();
+        AssertStartsHYLStart(form, () => Field<ToolStripMenuItem>(form, "subOpenApp").PerformClick());
     }
 }
