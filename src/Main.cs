@@ -20,7 +20,7 @@ namespace WindowStateApp
         /// </summary>
         private void niUpdateApp_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            Process.Start(@".\HYLStart.exe");
+            Process.Start(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HYLStart.exe"));
             this.Close();
         }
         //打开程序

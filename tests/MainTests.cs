@@ -10,20 +10,21 @@ using Xunit;
 public class MainTests
 {
     static readonly string today = DateTime.Now.ToString("yyyy-MM-dd");
+    static readonly string dir = AppDomain.CurrentDomain.BaseDirectory;
 
     public MainTests()
     {
-        // hl.db 与 HYLStart.exe 都在输出目录
-        Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
-        File.Delete("hl.db");
+        // hl.db 与 HYLStart.exe 都在程序目录；自启动时工作目录在别处
+        Environment.CurrentDirectory = Path.GetTempPath();
+        File.Delete(Path.Combine(dir, "hl.db"));
         File.Delete("HYLStart.started");
-        Sql(File.ReadAllText("t_hl.sql") + "insert into t_hl values('" + today + "','冬月廿二','冲马','祭祀','动土');"
+        Sql(File.ReadAllText(Path.Combine(dir, "t_hl.sql")) + "insert into t_hl values('" + today + "','冬月廿二','冲马','祭祀','动土');"
             + "insert into t_hl values('" + DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd") + "','冬月廿一','冲蛇','出行','安葬');");
     }
 
     static void Sql(string sql)
     {
-        using (var conn = new SqliteConnection("Data Source=hl.db"))
+        using (var conn = new SqliteConnection("Data Source=" + Path.Combine(dir, "hl.db")))
         using (var cmd = new SqliteCommand(sql, conn))
         {
             conn.Open();
