@@ -41,7 +41,7 @@ namespace WindowStateApp
             ShowInTaskbar = false;
             this.Visible = false;
             //获取今日黄历信息
-            SollaLio.Model.t_hl model = SollaLio.BLL.t_hl.GetModelToday();
+            SollaLio.Model.t_hl model = SollaLio.BLL.t_hl.GetModelToday() ?? new SollaLio.Model.t_hl();
             //生成今日黄历提示文本
             string StrHtmlToTodayHl = HtmlTem_Hl.Replace("#Year#",DateTime.Now.Year.ToString()).Replace("#Month#", DateTime.Now.Month.ToString()).Replace("#Day#", DateTime.Now.Day.ToString()).Replace("#NL#", model.nn).Replace("#C#", model.cong).Replace("#Y#", model.yi).Replace("#J#", model.ji);
             //显示托盘图标

@@ -70,8 +70,13 @@ public class MainTests
         // Mono 的气泡窗体在当前主题的 balloon_window 中
         var swf = typeof(Form).Assembly;
         var theme = swf.GetType("System.Windows.Forms.ThemeEngine").GetField("theme", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-        var balloon = (Control)swf.GetType("System.Windows.Forms.ThemeWin32Classic").GetField("balloon_window", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(theme);
-        Assert.Equal("今日黄历:公元" + DateTime.Now.ToString("yyyy年M月d日") + "\r\n农历：冬月廿二\r\n冲:冲马\r\n宜:祭祀\r\n忌:动土", balloon.Text);
+        var balloon = swf.GetType("System.Windows.Forms.ThemeWin32Classic").GetField("balloon_window", BindingFlags.NonPublic | BindingFlags.Instance);
+        Assert.Equal("今日黄历:公元" + DateTime.Now.ToString("yyyy年M月d日") + "\r\n农历：冬月廿二\r\n冲:冲马\r\n宜:祭祀\r\n忌:动土", ((Control)balloon.GetValue(theme)).Text);
+        // 今日无记录
+        Sql("delete from t_hl where rq='" + today + "'");
+        var form2 = Shown();
+        Assert.Equal("今日黄历:公元" + DateTime.Now.ToString("yyyy年M月d日") + "\r\n农历：\r\n冲:\r\n宜:\r\n忌:", ((Control)balloon.GetValue(theme)).Text);
+        form2.Close();
         form.Close();
     }
 
