@@ -11,12 +11,13 @@ public class MainTests
 {
     static readonly string today = DateTime.Now.ToString("yyyy-MM-dd");
     static readonly string dir = AppDomain.CurrentDomain.BaseDirectory;
+    static readonly string db = Path.Combine(dir, "hl.db");
 
     public MainTests()
     {
         // hl.db 与 HYLStart.exe 都在程序目录；自启动时工作目录在别处
         Environment.CurrentDirectory = Path.GetTempPath();
-        File.Delete(Path.Combine(dir, "hl.db"));
+        File.Delete(db);
         File.Delete("HYLStart.started");
         Sql(File.ReadAllText(Path.Combine(dir, "t_hl.sql")) + "insert into t_hl values('" + today + "','冬月廿二','冲马','祭祀','动土');"
             + "insert into t_hl values('" + DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd") + "','冬月廿一','冲蛇','出行','安葬');");
@@ -24,7 +25,7 @@ public class MainTests
 
     static void Sql(string sql)
     {
-        using (var conn = new SqliteConnection("Data Source=" + Path.Combine(dir, "hl.db")))
+        using (var conn = new SqliteConnection("Data Source=" + db))
         using (var cmd = new SqliteCommand(sql, conn))
         {
             conn.Open();
@@ -71,11 +72,12 @@ public class MainTests
         var swf = typeof(Form).Assembly;
         var theme = swf.GetType("System.Windows.Forms.ThemeEngine").GetField("theme", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
         var balloon = swf.GetType("System.Windows.Forms.ThemeWin32Classic").GetField("balloon_window", BindingFlags.NonPublic | BindingFlags.Instance);
-        Assert.Equal("今日黄历:公元" + DateTime.Now.ToString("yyyy年M月d日") + "\r\n农历：冬月廿二\r\n冲:冲马\r\n宜:祭祀\r\n忌:动土", ((Control)balloon.GetValue(theme)).Text);
+        var date = "今日黄历:公元" + DateTime.Now.ToString("yyyy年M月d日");
+        Assert.Equal(date + "\r\n农历：冬月廿二\r\n冲:冲马\r\n宜:祭祀\r\n忌:动土", ((Control)balloon.GetValue(theme)).Text);
         // 今日无记录
         Sql("delete from t_hl where rq='" + today + "'");
         var form2 = Shown();
-        Assert.Equal("今日黄历:公元" + DateTime.Now.ToString("yyyy年M月d日") + "\r\n农历：\r\n冲:\r\n宜:\r\n忌:", ((Control)balloon.GetValue(theme)).Text);
+        Assert.Equal(date + "\r\n农历：\r\n冲:\r\n宜:\r\n忌:", ((Control)balloon.GetValue(theme)).Text);
         form2.Close();
         form.Close();
     }
