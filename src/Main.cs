@@ -46,7 +46,6 @@ namespace WindowStateApp
             string StrHtmlToTodayHl = HtmlTem_Hl.Replace("#Year#",DateTime.Now.Year.ToString()).Replace("#Month#", DateTime.Now.Month.ToString()).Replace("#Day#", DateTime.Now.Day.ToString()).Replace("#NL#", model.nn).Replace("#C#", model.cong).Replace("#Y#", model.yi).Replace("#J#", model.ji);
             //显示托盘图标
             niUpdateApp.Visible = true;
-            niUpdateApp.Visible = true;
             //显示气泡
             niUpdateApp.ShowBalloonTip(5000, "免费占卜王提醒您", StrHtmlToTodayHl, ToolTipIcon.Info);
         }
